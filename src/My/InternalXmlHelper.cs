@@ -108,6 +108,23 @@ namespace WindowsApplication1.My {
         }
         
         /// <summary>
+        /// A sequence of elements comes back with each element processed; any other sequence comes
+        /// back with its elements processed and its other items unchanged. Null is returned as it is.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
+        public static System.Collections.IEnumerable RemoveNamespaceAttributes(string[] inScopePrefixes, Linq.XNamespace[] inScopeNs, System.Collections.Generic.List<Linq.XAttribute> attributes, System.Collections.IEnumerable obj) {
+            if ((obj != null)) {
+                RemoveNamespaceAttributesClosure closure = new RemoveNamespaceAttributesClosure(inScopePrefixes, inScopeNs, attributes);
+                System.Collections.Generic.IEnumerable<Linq.XElement> elems = obj as System.Collections.Generic.IEnumerable<Linq.XElement>;
+                if ((elems != null)) {
+                    return System.Linq.Enumerable.Select(elems, closure.ProcessXElement);
+                }
+                return System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<object>(obj), closure.ProcessObject);
+            }
+            return obj;
+        }
+        
+        /// <summary>
         /// Moves duplicate namespace declarations off an element. A declaration already in scope,
         /// or already collected in attributes, is dropped when its namespace matches and kept when
         /// the same prefix maps to a different namespace. Any other annotated declaration is
