@@ -68,6 +68,8 @@ namespace WindowsApplication1
 				frm.KeyDown += KeyDown;
 				frm.KeyUp += KeyUp;
 				frm.ShowDialog();
+				timer.Dispose();
+				frm.Dispose();
 			}
 
 			public static void TimerHandler(object sender, EventArgs e)
