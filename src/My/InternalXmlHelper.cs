@@ -150,12 +150,8 @@ namespace WindowsApplication1.My {
                                 // inScopePrefixes and inScopeNs are parallel arrays, so index i of
                                 // one pairs with index i of the other. inScopeNs must be at least
                                 // as long as inScopePrefixes.
-                                int i;
-                                int loopTo = (inScopePrefixes.Length - 1);
-                                i = 0;
-                                for (; (i <= loopTo); i = (i + 1)) {
-                                    string obj = inScopePrefixes[i];
-                                    string currentPrefix = obj;
+                                for (int i = 0; i < inScopePrefixes.Length; i++) {
+                                    string currentPrefix = inScopePrefixes[i];
                                     Linq.XNamespace currentNs = inScopeNs[i];
                                     if (declaredPrefix.Equals(currentPrefix)) {
                                         if ((ns == currentNs)) {
@@ -172,10 +168,7 @@ namespace WindowsApplication1.My {
                             // Only reached when the prefix was not already in scope.
                             if ((cur != null)) {
                                 if ((attributes != null)) {
-                                    int i;
-                                    int loopTo1 = (attributes.Count - 1);
-                                    i = 0;
-                                    for (; (i <= loopTo1); i = (i + 1)) {
+                                    for (int i = 0; i < attributes.Count; i++) {
                                         Linq.XAttribute attr = attributes[i];
                                         string attributeName = attr.Name.LocalName;
                                         Linq.XNamespace attributeNs = attr.Annotation<Linq.XNamespace>();
