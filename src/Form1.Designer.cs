@@ -30,12 +30,8 @@ namespace WindowsApplication1
                 {
                     // Compact the list to avoid growing continously.
 
-                    int i;
-                    int j;
-                    j = 0;
-                    int loopTo = __ENCList.Count - 1;
-                    i = j;
-                    for (; i <= loopTo; i = (i + 1))
+                    int j = 0;
+                    for (int i = 0; i < __ENCList.Count; i++)
                     {
                         var wr = __ENCList[i];
                         if (wr.IsAlive)

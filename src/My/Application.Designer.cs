@@ -11,12 +11,8 @@ namespace WindowsApplication1.My {
         private static void __ENCAddToList(object value) {
             lock (__ENCList) { 
                 if ((__ENCList.Count == __ENCList.Capacity)) {
-                    int i;
-                    int j;
-                    j = 0;
-                    int loopTo = (__ENCList.Count - 1);
-                    i = j;
-                    for (; (i <= loopTo); i = (i + 1)) {
+                    int j = 0;
+                    for (int i = 0; i < __ENCList.Count; i++) {
                         System.WeakReference wr = __ENCList[i];
                         if (wr.IsAlive) {
                             if ((i != j)) {
